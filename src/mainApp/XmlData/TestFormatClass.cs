@@ -1,4 +1,4 @@
-using System.Windows.Forms;
+using System;
 
 namespace renvofen_win.XmlData
 {
@@ -6,7 +6,7 @@ namespace renvofen_win.XmlData
     public abstract class TestFormatClass
     {
         //程序部署目录
-        protected string deployPath = Application.StartupPath;
+        protected string deployPath = AppDomain.CurrentDomain.BaseDirectory;
 
         public string RegisteredName { get; protected set; }
 

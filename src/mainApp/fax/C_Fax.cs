@@ -43,6 +43,7 @@ namespace renvofen.micaps3
             UserAddedToolButtons addedTool = new UserAddedToolButtons();
             addedTool.RegisteredName = "RENVOFEN_MICAPS3_FAX";
             addedTool.AddedButtons = new ToolStripButton[] { wpButton };
+            userAddedTool.Add(addedTool);
             
         }
         //窗口重置大小
@@ -52,8 +53,9 @@ namespace renvofen.micaps3
         //窗口互动
         public void ButtonClicked(object sender, EventArgs e) 
         {
-            Form.ActiveForm.Visible=true;
-            if (Form.ActiveForm.Visible)
+            FaxForm faxForm = new FaxForm();
+            faxForm.Visible=true;
+            if (faxForm.Visible)
                 GlobalRes.CurrentModual = "RENVOFEN_MICAPS3_FAX";
             else GlobalRes.CurrentModual = "RENVOFEN_MICAPS3_MAIN";
         }
@@ -86,13 +88,14 @@ namespace renvofen.micaps3
         }
     }
 
-    public class FaxForm : Form
+    public partial class FaxForm : Form
     {
 
         Bitmap b; byte[] data = new byte[2400 * 216 * 8];
         bool bRead = false; bool autoredraw = true;
         public FaxForm()
         {
+            InitializeComponent();
             b = new Bitmap(ClientSize.Width, ClientSize.Height);
             this.Resize += new EventHandler(this_Resize);
             this.Paint += new PaintEventHandler(this_Paint);
@@ -170,6 +173,7 @@ namespace renvofen.micaps3
              }
              Graphics g = CreateGraphics();
              g.DrawImage(mb, 0,0,1728,2400);
+             Invalidate();
         }
          private void button1_Click(object sender, EventArgs e)
          {

@@ -2,16 +2,12 @@ using System .IO.Ports;
 using System.Windows.Forms;
 using System.Drawing; 
 
-namespace renvofen.micaps
+namespace renvofen.micaps3
 {
-    class FaxForm
+    partial class FaxForm
     {  
         private System.Windows.Forms.Button button1;
         private System.ComponentModel.IContainer components = null;
-
-        public FaxForm()
-        {
-        }
 
         void InitializeComponent(){
         this.button1 = new System.Windows.Forms.Button(); 
@@ -21,6 +17,10 @@ namespace renvofen.micaps
         this.button1.TabIndex = 0;
         this.button1.Text = "button1"; 
         this.button1.UseVisualStyleBackColor = true; 
+        this.button1.Click += new System.EventHandler(this.button1_Click);
+        this.ClientSize = new System.Drawing.Size(400, 280);
+        this.Controls.Add(this.button1);
+        this.Load += new System.EventHandler(this.FaxForm_Load);
             }
      
     }
