@@ -46,16 +46,18 @@ namespace mainApp.Tests
         [Fact]
         public void Button1DrawsSetBitsBlueAndClearBitsTomato()
         {
-            byte[] rows = new byte[216 * 2];
+            byte[] rows = new byte[216 * 2400];
             rows[0] = 0x80;
+            rows[216 * 2399] = 0x80;
             Assert.Equal(0, ClickButton1(null).GetPixel(0, 0).ToArgb());
             Bitmap drawn = ClickButton1(rows);
             Assert.Equal(Color.Blue.ToArgb(), drawn.GetPixel(0, 0).ToArgb());
             Assert.Equal(Color.Tomato.ToArgb(), drawn.GetPixel(1, 0).ToArgb());
             Assert.Equal(Color.Tomato.ToArgb(), drawn.GetPixel(0, 1).ToArgb());
+            Assert.Equal(Color.Blue.ToArgb(), drawn.GetPixel(0, 2399).ToArgb());
         }
 
-        //在新的工作目录中打开传真窗口并点击button1, 返回其缓冲图; fax为null时没有传真文件
+        //在新的工作目录中打开整页大小的传真窗口并点击button1, 返回其缓冲图; fax为null时没有传真文件
         private static Bitmap ClickButton1(byte[] fax)
         {
             string previous = Environment.CurrentDirectory;
@@ -63,6 +65,7 @@ namespace mainApp.Tests
             if (fax != null) File.WriteAllBytes(@"D:\micapsData\fax\j0057.bin", fax);
             FaxForm form = new FaxForm();
             form.Show();
+            form.ClientSize = new Size(1728, 2400);
             ((Button)form.Controls["button1"]).PerformClick();
             Environment.CurrentDirectory = previous;
             Bitmap b = (Bitmap)typeof(FaxForm).GetField("b", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);

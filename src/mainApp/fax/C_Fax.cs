@@ -124,6 +124,7 @@ namespace renvofen.micaps3
              {
                  Graphics g = base.CreateGraphics();
                  g.DrawImage(b, 35, 0);
+                 g.Dispose();
              }
          }
          private void this_Resize(Object s, EventArgs e)
@@ -157,7 +158,7 @@ namespace renvofen.micaps3
              if (!bRead) return;
              Bitmap mb = new Bitmap(1728, 2400);
              int width = 216, startx = 0, starty = 0, bits,y,x,br;
-             for (y = 0; y < 1728; y++)
+             for (y = 0; y < 2400; y++)
              {
                  for (x = 0; x < width; x++)
                  {
@@ -173,6 +174,7 @@ namespace renvofen.micaps3
              }
              Graphics g = CreateGraphics();
              g.DrawImage(mb, 0,0,1728,2400);
+             g.Dispose(); mb.Dispose();
              Invalidate();
         }
          private void button1_Click(object sender, EventArgs e)
