@@ -28,21 +28,21 @@ namespace renvofen.micaps3
         {
             //增加工具按钮
             ToolStripSeparator toolSep = new ToolStripSeparator(); 
-            ToolStripButton wpButton = new ToolStripButton();
+            ToolStripButton faxButton = new ToolStripButton();
  
-            wpButton.Image = Image.FromFile(deployPath + @"/windprofiler.bmp");
-            wpButton.DisplayStyle = ToolStripItemDisplayStyle.Image;
-            wpButton.ImageTransparentColor = Color.Magenta;
-            wpButton.Name = "wpToolStripButton";
-            wpButton.Size = new System.Drawing.Size(23, 22); 
-            wpButton.Text = "&传真";
-            wpButton.Click += new EventHandler(ButtonClicked);
-            ts.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {toolSep,wpButton}); 
+            faxButton.Image = Image.FromFile(deployPath + @"/windprofiler.bmp");
+            faxButton.DisplayStyle = ToolStripItemDisplayStyle.Image;
+            faxButton.ImageTransparentColor = Color.Magenta;
+            faxButton.Name = "wpToolStripButton";
+            faxButton.Size = new System.Drawing.Size(23, 22); 
+            faxButton.Text = "&传真";
+            faxButton.Click += new EventHandler(ButtonClicked);
+            ts.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {toolSep,faxButton}); 
             
             //工具栏控制
             UserAddedToolButtons addedTool = new UserAddedToolButtons();
             addedTool.RegisteredName = "RENVOFEN_MICAPS3_FAX";
-            addedTool.AddedButtons = new ToolStripButton[] { wpButton };
+            addedTool.AddedButtons = new ToolStripButton[] { faxButton };
             userAddedTool.Add(addedTool);
             
         }
