@@ -79,8 +79,7 @@ namespace renvofen.micaps3
         }
 	    public	override string TestFormatByHeader(string header){
 
-            string  flag = "no" ;
-	        return flag ; 
+	        return "no";
         }
         string IUserMessageHandler.RegisteredName
         {
