@@ -157,7 +157,7 @@ namespace renvofen.micaps3
              if (!bRead) return;
              Bitmap mb = new Bitmap(1728, 2400);
              int width = 216, startx = 0, starty = 0, bits,y,x,br;
-             for (y = 0; y < 2400; y++)
+             for (y = 0; y < mb.Height; y++)
              {
                  for (x = 0; x < width; x++)
                  {
@@ -172,7 +172,7 @@ namespace renvofen.micaps3
                  }
              }
              Graphics g = CreateGraphics();
-             g.DrawImage(mb, 0,0,1728,2400);
+             g.DrawImage(mb, 0,0,mb.Width,mb.Height);
              g.Dispose(); mb.Dispose();
              Invalidate();
         }
